@@ -15,5 +15,6 @@ public enum eInteractionType
 	eIN_APP_PURCHASE,
 	eIN_APP_RESTORE,
 	eAPP_QUIT,
-	eGOOGLE_ANALYTICS
+	eGOOGLE_ANALYTICS,
+	eNONE
 }
