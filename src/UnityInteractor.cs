@@ -42,6 +42,6 @@ public class UnityInteractor : MonoBehaviour {
 	}
 
 	public void CallBackReceiver(string strVal) {
-		callBack.Invoke(strVal);
+		callBack?.Invoke(strVal);
 	}
 }

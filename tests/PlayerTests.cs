@@ -29,7 +29,7 @@ public class PlayerTests {
 
 	[Fact]
 	public void RequestReachesPluginAndReplyItsCallback () {
-		var output = Run ("eSUBMIT_SCORE board 42\nreply done\n");
+		var output = Run ("reply early\neSUBMIT_SCORE board 42\nreply done\n");
 		Assert.Contains (Plugin + "5, board, 42)\nScreen MainMenu(Clone)\nAnswer done\n", output);
 	}
 
