@@ -16,16 +16,16 @@ public class UIHandler : MonoBehaviour {
 		mgoCurrentScreen = Instantiate (_lsUIList [0]);
 	}
 		
-	public static void ShowScreen(string str)
+	public static void ShowScreen(string strName)
 	{
-		mUIHandler.DisplayScreen (str);
+		mUIHandler.DisplayScreen (strName);
 	}
 
-	private void DisplayScreen(string str)
+	private void DisplayScreen(string strName)
 	{
 		for (int iCntr = 0; iCntr < _lsUIList.Count; ++iCntr) {
-			Debug.Log (str + " " + _lsUIList [iCntr].name);
-			if (_lsUIList [iCntr].name == str) {
+			Debug.Log (strName + " " + _lsUIList [iCntr].name);
+			if (_lsUIList [iCntr].name == strName) {
 				if (mgoCurrentScreen != null) {
 					Destroy (mgoCurrentScreen);
 				}
